@@ -39,7 +39,7 @@ public sealed class BufferFormatColumnMetadata : pb::IMessage<BufferFormatColumn
   public static pbr::MessageDescriptor Descriptor {
     // Index 6 is this message's position among the top-level messages of the service's file
     // descriptor. Adding or reordering messages ahead of it shifts the index.
-    get { return global::ExternalExecutionService.GrpcServiceReflection.Descriptor.MessageTypes[6]; }
+    get { return global::GrpcServiceReflection.Descriptor.MessageTypes[6]; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

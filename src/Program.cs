@@ -16,6 +16,8 @@ class Program
 {
     static void Main(string[] args)
     {
+        // Made before this start's logger is set: the service's EESLogger replaces Log.Logger when it is created.
+        var service = new ExternalExecutionService.ExternalExecutionService();
         var logger = new LoggerConfiguration()
             .MinimumLevel.Information()
             .WriteTo.Console()
@@ -32,7 +34,7 @@ class Program
             // The port is bound to localhost only, so only local processes can reach it.
             var server = new Grpc.Core.Server
             {
-                Services = { RemoteDbService.BindService(new RemoteDbServiceImpl()) },
+                Services = { RemoteDbService.BindService(service) },
                 Ports = { new ServerPort("localhost", port, ServerCredentials.Insecure) }
             };
             server.Start();

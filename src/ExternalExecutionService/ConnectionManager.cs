@@ -3,7 +3,6 @@ using ExternalExecutionService.Connectors;
 using ExternalExecutionService.Exceptions;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
-using ErrorCode = DmsCommonProtos.ErrorCode;
 
 namespace ExternalExecutionService
 {

@@ -1,7 +1,6 @@
 using Grpc.Core;
 using Google.Protobuf.WellKnownTypes;
 using ExternalExecutionService;
-using ErrorCode = DmsCommonProtos.ErrorCode;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -13,7 +12,7 @@ namespace ExternalExecutionService
     /// </summary>
     internal class ExternalExecutionService : RemoteDbService.RemoteDbServiceBase
     {
-        private static ConnectionManager connectionManager;
+        private static ConnectionManager connectionManager = new ConnectionManager();
         private DatabaseMetadataRetrieval metadataRetrieval = new DatabaseMetadataRetrieval();
 
         private const string EesCertDir = "/var/opt/mssql/polybase-ees";

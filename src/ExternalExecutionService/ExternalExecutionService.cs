@@ -9,8 +9,6 @@ using Grpc.Core.Interceptors;
 using Serilog;
 using Serilog.Sinks.File;
 
-namespace ExternalExecutionService;
-
 #region Protobuf types
 
 public sealed class GetTablesResponse : IMessage<GetTablesResponse>, IBufferMessage

@@ -1,8 +1,6 @@
 using Grpc.Core;
 using Google.Protobuf;
 
-namespace ExternalExecutionService
-{
     /// <summary>
     /// Request that binds result columns on a database handle, in the format given by
     /// OdbcBufferFormat. The optional BufferFormatMetadata adds detail on that format.
@@ -426,4 +424,3 @@ namespace ExternalExecutionService
             }
         }
     }
-}

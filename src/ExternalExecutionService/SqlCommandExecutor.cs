@@ -33,7 +33,7 @@ namespace ExternalExecutionService
             {
                 StatusHeader response = new StatusHeader()
                 {
-                    ErrorCode = DmsCommonProtos.ErrorCode.Internal,
+                    ErrorCode = ErrorCode.Internal,
                     ErrorText = argEx.Message
                 };
                 _logger.LogMessage("Err", argEx.ToString());
@@ -44,7 +44,7 @@ namespace ExternalExecutionService
             {
                 StatusHeader response = new StatusHeader()
                 {
-                    ErrorCode = DmsCommonProtos.ErrorCode.Internal,
+                    ErrorCode = ErrorCode.Internal,
                     ErrorText = argEx.Message
                 };
                 _logger.LogMessage("Err", argEx.ToString());
@@ -55,7 +55,7 @@ namespace ExternalExecutionService
             {
                 StatusHeader response = new StatusHeader()
                 {
-                    ErrorCode = DmsCommonProtos.ErrorCode.Internal,
+                    ErrorCode = ErrorCode.Internal,
                     ErrorText = e.Message
                 };
                 _logger.LogMessage("Err", e.ToString());

@@ -1,4 +1,3 @@
-using ErrorCode = DmsCommonProtos.ErrorCode;
 
 namespace ExternalExecutionService.Exceptions
 {

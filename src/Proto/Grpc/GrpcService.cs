@@ -4,8 +4,6 @@
 using pb = global::Google.Protobuf;
 using pbr = global::Google.Protobuf.Reflection;
 
-namespace Proto.Grpc {
-
   /// <summary>
   /// This request holds a handle, a connector, a column index and a name length. Zero in any of
   /// them is never sent.
@@ -868,6 +866,5 @@ namespace Proto.Grpc {
 
   }
 
-}
 
 #endregion Designer generated code

@@ -10,6 +10,7 @@ public enum CreateOptionFlags : ulong
 {
     Unknown = 0,
     Read = 1,
+    PreConnect = 1 << 1,
     ReadUncommitted = 1 << 2,
     External = 1 << 3,
     ReadCommitted = 1 << 5,

@@ -202,7 +202,7 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
             byte[] buffer = new byte[request.Length];
             long bytesRead;
             long rowsRead;
-            if (request.OdbcBufferFormat == (ulong)OdbcBufferFormat.FixedSizedFields)
+            if (request.OdbcBufferFormat == (long)OdbcBufferFormat.FixedSizedFields)
             {
                 if (!NativeOdbcConnectorHelper.OdbcReadBuffer(
                     _odbcConnHandle,

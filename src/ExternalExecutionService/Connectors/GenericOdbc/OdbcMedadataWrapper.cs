@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using ExternalExecutionService.Connectors;
 using ExternalExecutionService.Connectors.GenericOdbc;
 using ExternalExecutionService.Exceptions;
-using ExternalExecutionService.Logging;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 
