@@ -43,22 +43,13 @@ public class StartTests(ServiceFixture fixture)
     }
 
     [Fact]
-    public void EesStartListensOnThePortOfMssqlConf()
+    public void EesStartListensOnThePortOfMssqlConf() => WithConf("[polybaseEES]\neesPort = 25199\n", () =>
     {
-        if (!WriteConf("[polybaseEES]\neesPort = 25199\n"))
-            return;
-        try
-        {
-            using var ees = new Ees();
-            var client = new RemoteDbService.RemoteDbServiceClient(Connect(new Channel("127.0.0.1", 25199, ChannelCredentials.Insecure)));
-            Assert.Equal(new Empty(), client.Ping(new Empty()));
-            Assert.Contains("ExternalExecutionService started at port 25199", ees.Log);
-        }
-        finally
-        {
-            File.Delete(Conf);
-        }
-    }
+        using var ees = new Ees();
+        var client = new RemoteDbService.RemoteDbServiceClient(Connect(new Channel("127.0.0.1", 25199, ChannelCredentials.Insecure)));
+        Assert.Equal(new Empty(), client.Ping(new Empty()));
+        Assert.Contains("ExternalExecutionService started at port 25199", ees.Log);
+    });
 
     [Fact]
     public void EesStartWithoutMssqlConfWarnsAndUsesTheDefaultPort()
@@ -72,21 +63,12 @@ public class StartTests(ServiceFixture fixture)
     }
 
     [Fact]
-    public void EesStartLogsAMalformedPortAndDoesNotServe()
+    public void EesStartLogsAMalformedPortAndDoesNotServe() => WithConf("[polybaseEES]\neesPort = twenty\n", () =>
     {
-        if (!WriteConf("[polybaseEES]\neesPort = twenty\n"))
-            return;
-        try
-        {
-            using var ees = new Ees();
-            Assert.True(ees.Process.WaitForExit(30000));
-            Assert.Contains("[Error] System.ArgumentException: Failed to parse port parameter", ees.Log);
-        }
-        finally
-        {
-            File.Delete(Conf);
-        }
-    }
+        using var ees = new Ees();
+        Assert.True(ees.Process.WaitForExit(30000));
+        Assert.Contains("[Error] System.ArgumentException: Failed to parse port parameter", ees.Log);
+    });
 
     [Fact]
     public void EesStartServesTlsWithTheCertificatesItFinds()
@@ -121,14 +103,21 @@ public class StartTests(ServiceFixture fixture)
         }
     }
 
-    /// <summary>Writes mssql.conf only where there is none, so that no file a test did not make is touched.</summary>
-    private static bool WriteConf(string text)
+    /// <summary>Runs a case with mssql.conf only where there is none, so that no file a test did not make is touched.</summary>
+    private static void WithConf(string text, Action run)
     {
         if (File.Exists(Conf))
-            return false;
+            return;
         Directory.CreateDirectory(ConfDir);
         File.WriteAllText(Conf, text);
-        return true;
+        try
+        {
+            run();
+        }
+        finally
+        {
+            File.Delete(Conf);
+        }
     }
 
     /// <summary>The program built beside the tests, run with its default start, logging into a new directory.</summary>
