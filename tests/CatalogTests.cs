@@ -99,6 +99,10 @@ public class CatalogTests(ServiceFixture fixture)
         Assert.Equal("first", rows[0].OdbcField[3].ValString);
         Assert.Equal(OdbcField.FieldUnionOneofCase.ValDbnull, rows[1].OdbcField[2].FieldUnionCase);
         Assert.Equal("third", rows[2].OdbcField[3].ValString);
+
+        request.TypeCode.RemoveAt(3);
+        var e = Assert.Throws<RpcException>(() => Client.RunQuerySimple(request));
+        Assert.Equal(StatusCode.InvalidArgument, e.StatusCode);
     }
 
     [Fact]

@@ -318,8 +318,8 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
 
         /// <summary>
         /// CompareExchange flips _opened from 1 to 0 before any native call, so only one caller
-        /// reaches the close and any later call does nothing. The handle is deleted only after a
-        /// successful close.
+        /// reaches the close and any later call does nothing. The handle is deleted even when the
+        /// close fails, since no later call reaches it.
         /// </summary>
         public void CloseConnection()
         {
@@ -329,7 +329,10 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
             {
                 if (!NativeOdbcConnectorHelper.OdbcCloseConnection(_odbcConnHandle))
                 {
-                    throw NewDmsNativeException("OdbcConnectionWrapper.CloseConnection: Error in OdbcCloseConnection");
+                    // The error info is read from the handle, so it is taken before the handle is deleted.
+                    DmsNativeException closeException = NewDmsNativeException("OdbcConnectionWrapper.CloseConnection: Error in OdbcCloseConnection");
+                    NativeOdbcConnectorHelper.OdbcDeleteConnectionHandle(out _odbcConnHandle);
+                    throw closeException;
                 }
                 // The delete call overwrites _odbcConnHandle through its out parameter.
                 if (!NativeOdbcConnectorHelper.OdbcDeleteConnectionHandle(out _odbcConnHandle))

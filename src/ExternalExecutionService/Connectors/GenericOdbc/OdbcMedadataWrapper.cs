@@ -360,9 +360,11 @@ class OdbcMedadataWrapper
                 columns = this.RunQuery(connection, request.Query, request.OdbcTypeMappings);
 
                 // Logs how many columns the query returned next to how many type codes the request
-                // sent; the two counts are not checked against each other.
+                // sent; fewer type codes than columns are refused before any column is bound.
                 string message = $"Number of columns returned from query {request.Query} returned: {columns.Count} columns Expected: {request.TypeCode.Count}";
                 connection.Logger.LogMessage("Info", message);
+                if (request.TypeCode.Count < columns.Count)
+                    throw new ArgumentException(message);
 
                 // Getting rows
                 short[] typeCode = request.TypeCode.Select(typeCode => (short)typeCode).ToArray();

@@ -57,7 +57,7 @@ public static class OdbcUtil
                 break;
             default:
                 Console.WriteLine("OdbcUtil.MarshalField, invalid type System.{0}\n", Enum.GetName(typeof(TypeCode), columnType));
-                throw new ArgumentException("OdbcUtil.MarshalField, invalid type System.{0}", Enum.GetName(typeof(TypeCode), columnType));
+                throw new ArgumentException(string.Format("OdbcUtil.MarshalField, invalid type System.{0}", Enum.GetName(typeof(TypeCode), columnType)));
         }
 
         return result;
