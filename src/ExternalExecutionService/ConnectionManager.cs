@@ -63,7 +63,7 @@ namespace ExternalExecutionService
 
         public Empty SetColumnBindings(SetColumnBindingsRequest request, ServerCallContext context)
         {
-            Action executeQueryAction = delegate
+            Action setColumnBindingsAction = delegate
             {
                 if (!_connectionMap.TryGetValue(request.DbHandle, out IDatabaseConnection connection))
                     throw new ArgumentException($"SetColumnBindings: Invalid handle");
@@ -71,7 +71,7 @@ namespace ExternalExecutionService
                 connection.SetColumnBindings(request);
 
             };
-            executor.Execute(executeQueryAction, context);
+            executor.Execute(setColumnBindingsAction, context);
             return new Empty();
         }
 
