@@ -17,5 +17,5 @@ public enum CreateOptionFlags : ulong
     /// <summary>
     /// Equals Read | External (1 + 8).
     /// </summary>
-    ReadExternal = 9
+    ReadExternal = Read | External
 }

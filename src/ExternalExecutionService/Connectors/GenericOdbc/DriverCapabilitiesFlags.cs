@@ -17,5 +17,5 @@ public enum DriverCapabilitiesFlags : ulong
     /// <summary>
     /// All 64 bits set, so it contains every other flag.
     /// </summary>
-    SupportsAll = 18446744073709551615
+    SupportsAll = ulong.MaxValue
 }
