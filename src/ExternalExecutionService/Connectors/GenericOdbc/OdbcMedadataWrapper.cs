@@ -92,7 +92,7 @@ class OdbcMedadataWrapper
                 
                 // Only the table type column is returned; the other three arrays are still freed
                 // below.
-                response.TableTypes.AddRange(OdbcUtil.MarshalIntPtrToStringList(tableTypes, numResultRows).ToArray());
+                response.TableTypes.AddRange(OdbcUtil.MarshalIntPtrToStringList(tableTypes, numResultRows));
             }
             finally
             {
@@ -560,7 +560,7 @@ class OdbcMedadataWrapper
     {
         // The native side allocates the row status, column length and row value buffers; the
         // caller owns them and must free them even if a later step throws.
-        bool succeeded = NativeOdbcConnectorHelper.OdbcBindColumns(connection.OdbcConnHandle, numberOfColumns, (ulong)rowSetSize,
+        bool succeeded = NativeOdbcConnectorHelper.OdbcBindColumns(connection.OdbcConnHandle, numberOfColumns, rowSetSize,
                                                     columnTypes, ref rowsFetched, out rowStatusPtr, 
                                                     out colLengthPtr, out rowValuesPtr);
         if (!succeeded)
