@@ -41,8 +41,7 @@ namespace ExternalExecutionService
         }
         async static Task Main(string[] args)
         {
-            EESLogger eesLogger;
-            eesLogger = EESLogger.GetLoggerInstance;
+            EESLogger eesLogger = EESLogger.GetLoggerInstance;
             try
             {
                 ServiceContext serviceContext;

@@ -247,7 +247,7 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
             }
             // This bound keeps the copy inside the buffer and makes both int casts hold. With
             // Length 100 and Offset 20, at most 80 bytes may come back, copied from index 20.
-            if (bytesRead < 0 || bytesRead > (long)request.Length - (long)request.Offset)
+            if (bytesRead < 0 || bytesRead > request.Length - request.Offset)
             {
                 throw new InvalidOperationException("OdbcConnectionWrapper.ReadBuffer: bytes read exceed the requested buffer range");
             }
@@ -522,8 +522,7 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
 
         /// <summary>
         /// The native message is UTF-32 and length counts bytes, not characters: 8 bytes decode to
-        /// two characters, for example. Encoding.UTF32 reads little-endian, and re-encoding through
-        /// Encoding.Unicode gives back the same string.
+        /// two characters, for example. Encoding.UTF32 reads little-endian.
         /// </summary>
         internal String ConvertIntPtrToUTF16String(nint errMsgPtr, int length)
         {
@@ -532,10 +531,7 @@ namespace ExternalExecutionService.Connectors.GenericOdbc
             // marshal from unmanaged to managed
             Copy(errMsgPtr, data, 0, data.Length);
 
-            String utf32String = Encoding.UTF32.GetString(data);
-            byte[] utf16InBytes = Encoding.Unicode.GetBytes(utf32String);
-            String errMsg = Encoding.Unicode.GetString(utf16InBytes);
-            return errMsg;
+            return Encoding.UTF32.GetString(data);
         }
     }
 }
